@@ -1,5 +1,7 @@
+using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using Telerik.Windows.Controls;
 using WELNEVEL.Framework.Rawe.Core;
 using Xceed.Wpf.Toolkit;
@@ -21,6 +23,9 @@ namespace NavisBathymeryPlugin
         /// DoubleUpDown na průhlednost hloubkových dat
         /// </summary>
         public DoubleUpDown BathymeryDataOpacity { get; set; }
+
+        [Import]
+        private NavisBathymeryPluginProperties _pluginProperties = null;
 
         protected override MenuControlRegistration GetRegistration()
         {
@@ -62,6 +67,7 @@ namespace NavisBathymeryPlugin
                 Margin = new System.Windows.Thickness(2),
             };
 
+            BathymeryColorPicker.SetBinding(ColorPicker.SelectedColorProperty, new Binding("DataColor") { Source = _pluginProperties });
             dropDown.Children.Add(BathymeryColorPicker);
 
             dropDown.Children.Add(new TextBlock()
@@ -80,6 +86,7 @@ namespace NavisBathymeryPlugin
                 Margin = new System.Windows.Thickness(2)
             };
 
+            BathymeryDataOpacity.SetBinding(DoubleUpDown.ValueProperty, new Binding("BathymeryDataOpacity") { Source = _pluginProperties });
             dropDown.Children.Add(BathymeryDataOpacity);
 
             return ribbonSplitButton;

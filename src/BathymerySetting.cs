@@ -1,5 +1,7 @@
+using System.ComponentModel.Composition;
 using System.Windows;
 using System.Windows.Controls;
+using System.Windows.Data;
 using WELNEVEL.Framework.Rawe.Core;
 using Xceed.Wpf.Toolkit;
 
@@ -26,6 +28,9 @@ namespace NavisBathymeryPlugin
         /// CheckBox pro barevné zobrazení hloubnic podle hloubky
         /// </summary>
         public CheckBox UseClassRendererCheckBox { get; set; }
+
+        [Import]
+        private NavisBathymeryPluginProperties _pluginProperties = null;
 
         protected override MenuControlRegistration GetRegistration()
         {
@@ -62,8 +67,8 @@ namespace NavisBathymeryPlugin
                 
             });
 
-            // Minimum 0 keeps the safe depth non-negative, and there is no upper limit. No Value
-            // is set, so it starts null.
+            // Minimum 0 keeps the safe depth non-negative, and there is no upper limit. Value is
+            // bound both ways to SafeDepth of the plug-in properties.
             SafeDepth = new DoubleUpDown()
             {
                 Minimum = 0,
@@ -71,6 +76,7 @@ namespace NavisBathymeryPlugin
                 ToolTip = "Bezpečná hloubka lodi v metrech",
                 Width=60,
             };
+            SafeDepth.SetBinding(DoubleUpDown.ValueProperty, new Binding("SafeDepth") { Source = _pluginProperties });
             depthPanel.Children.Add(SafeDepth);
             panel.Children.Add(depthPanel);
 
@@ -94,6 +100,7 @@ namespace NavisBathymeryPlugin
                 Width = 60,
                 Increment = 0.1d
             };
+            DepthCorrection.SetBinding(DoubleUpDown.ValueProperty, new Binding("DepthCorrection") { Source = _pluginProperties });
             depthCorrectionPanel.Children.Add(DepthCorrection);
             panel.Children.Add(depthCorrectionPanel);
 
