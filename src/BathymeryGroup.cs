@@ -22,13 +22,11 @@ namespace NavisBathymeryPlugin
         {
             // Name becomes "BathymeryGroup", which the other controls' Path
             // "SailingTab/BathymeryGroup" refers to. Renaming this class breaks that match.
-            var group = new RadRibbonGroup()
+            return new RadRibbonGroup()
             {
                 Name = this.GetType().Name,
                 Header = "Hloubková data",
             };
-
-            return group;
         }
     }
 }
