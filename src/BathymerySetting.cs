@@ -57,7 +57,7 @@ namespace NavisBathymeryPlugin
             };
 
             // The fixed width of 120 keeps both up-down fields in one column, so keep it equal to
-            // the label width at 107.
+            // the other label's width.
             depthPanel.Children.Add(new TextBlock()
             {
                 Text = "Bezpečná hloubka[m]: ",

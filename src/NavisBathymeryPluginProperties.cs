@@ -36,7 +36,8 @@ namespace NavisBathymeryPlugin
             this.DataColor = Colors.Blue;
             this.MaxPol = 400;
             this.MinScale = 10000;
-            // Opacity is set through the field, so unlike the other defaults it never calls Raise.
+            // Opacity is set through the field, so unlike DepthCorrection, SafeDepth and DataColor
+            // it never calls Raise.
             this.bathymeryDataOpacity = 0.7;
             this.BathymeryDataPath = @"C:\Navis\Bathymery\plochy_hloubky_2011.shp";
             
